@@ -3,7 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using MapSwitcher;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
