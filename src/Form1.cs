@@ -109,6 +109,12 @@ namespace MapSwitcher
             ReadSettings();
             if (RLPath != null) {
                 string org_underpass_dir = Path.Combine(RLPath, Underpass);
+                if (!File.Exists(Underpass))
+                {
+                    StatusMapLabel.Text = "Couldn't find the original " + Underpass + " in the working folder.";
+                    myTimer.Start();
+                    return;
+                }
                 try
                 {
                     File.Delete(org_underpass_dir);
@@ -141,6 +147,13 @@ namespace MapSwitcher
             if (RLPath != null)
             {
                 string org_underpass_dir = Path.Combine(RLPath, Underpass);
+                SelectedMapIndex = MapDropDown.SelectedIndex;
+                if (SelectedMapIndex < 0)
+                {
+                    StatusMapLabel.Text = "Please select your Workshop map first.";
+                    myTimer.Start();
+                    return;
+                }
                 try
                 {
                     // File.Copy without overwrite fails on an existing target, so the arena file
@@ -154,16 +167,15 @@ namespace MapSwitcher
                     myTimer.Start();
                     return;
                 }
-                SelectedMapIndex = MapDropDown.SelectedIndex;
                 try
                 {
                     // WorkshopMaps and the drop-down are filled in the same order, so the selected
-                    // index picks the matching file path; with nothing selected the index is -1,
-                    // the lookup throws and the catch shows the select-map message.
+                    // index picks the matching file path.
                     File.Copy(WorkshopMaps[SelectedMapIndex], Path.Combine(RLPath, Underpass));
                     StatusMapLabel.Text = "You can now play "+ MapDropDown.GetItemText(MapDropDown.SelectedItem).ToString() + " by launching a game on Underpass.";
                     myTimer.Interval = 2000;
                     myTimer.Start();
+                    myTimer.Tick -= new EventHandler(TimerEventProcessor);
                     myTimer.Tick += new EventHandler(TimerEventProcessor);
                 }
                 catch

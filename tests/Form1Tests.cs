@@ -138,6 +138,7 @@ namespace MapSwitcher.Tests
             Start();
             Click("WorkshopButton");
             Assert.Equal("Please select your Workshop map first.", Status);
+            Assert.Equal("game arena", File.ReadAllText(Arena));
 
             // An arena file that can't be removed, as while the game holds it.
             File.Delete(Arena);
@@ -172,7 +173,7 @@ namespace MapSwitcher.Tests
             SaveSettings();
             File.Delete("Labs_Underpass_P.upk");
             Click("RLMapButton");
-            Assert.Equal("Please close Rocket League first.", Status);
+            Assert.Equal("Couldn't find the original Labs_Underpass_P.upk in the working folder.", Status);
         }
 
         [Fact]
