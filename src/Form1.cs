@@ -108,7 +108,7 @@ namespace MapSwitcher
         {
             ReadSettings();
             if (RLPath != null) {
-                string org_underpass_dir = Path.Combine(RLPath, Underpass);
+                string game_underpass_path = Path.Combine(RLPath, Underpass);
                 if (!File.Exists(Underpass))
                 {
                     StatusMapLabel.Text = "Couldn't find the original " + Underpass + " in the working folder.";
@@ -117,10 +117,10 @@ namespace MapSwitcher
                 }
                 try
                 {
-                    File.Delete(org_underpass_dir);
+                    File.Delete(game_underpass_path);
                     // The source is a relative name, so the original arena file must sit in the
                     // working directory.
-                    File.Copy(Underpass, org_underpass_dir);
+                    File.Copy(Underpass, game_underpass_path);
                     StatusMapLabel.Text = "Underpass is now back to default";
                     myTimer.Start();
                 }
@@ -146,7 +146,7 @@ namespace MapSwitcher
             
             if (RLPath != null)
             {
-                string org_underpass_dir = Path.Combine(RLPath, Underpass);
+                string game_underpass_path = Path.Combine(RLPath, Underpass);
                 SelectedMapIndex = MapDropDown.SelectedIndex;
                 if (SelectedMapIndex < 0)
                 {
@@ -159,7 +159,7 @@ namespace MapSwitcher
                     // File.Copy without overwrite fails on an existing target, so the arena file
                     // is removed first; a failure here, such as the file being in use, returns
                     // before anything is copied.
-                    File.Delete(org_underpass_dir);
+                    File.Delete(game_underpass_path);
                 }
                 catch
                 {
