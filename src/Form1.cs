@@ -172,7 +172,7 @@ namespace MapSwitcher
                     // WorkshopMaps and the drop-down are filled in the same order, so the selected
                     // index picks the matching file path.
                     File.Copy(WorkshopMaps[SelectedMapIndex], Path.Combine(RLPath, Underpass));
-                    StatusMapLabel.Text = "You can now play "+ MapDropDown.GetItemText(MapDropDown.SelectedItem).ToString() + " by launching a game on Underpass.";
+                    StatusMapLabel.Text = "You can now play "+ MapDropDown.GetItemText(MapDropDown.SelectedItem) + " by launching a game on Underpass.";
                     myTimer.Interval = 2000;
                     myTimer.Start();
                     myTimer.Tick -= new EventHandler(TimerEventProcessor);
