@@ -175,8 +175,6 @@ namespace MapSwitcher
                     StatusMapLabel.Text = "You can now play "+ MapDropDown.GetItemText(MapDropDown.SelectedItem) + " by launching a game on Underpass.";
                     myTimer.Interval = 2000;
                     myTimer.Start();
-                    myTimer.Tick -= new EventHandler(TimerEventProcessor);
-                    myTimer.Tick += new EventHandler(TimerEventProcessor);
                 }
                 catch
                 {
